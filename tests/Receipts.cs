@@ -2,7 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Text.Json;
+using GeneXus.Application;
+using GeneXus.Metadata;
 using GeneXus.Programs;
 using Npgsql;
 using Xunit;
@@ -20,19 +21,19 @@ namespace Comprobante.Tests
       public static readonly DateTime FechaAlta = new DateTime(2026, 12, 14);
       public static readonly string QrPath = AppContext.BaseDirectory + "cbb\\21234560018-1234-A101.bmp";
 
-      static readonly string connectionString = JsonSerializer.Deserialize<Dictionary<string, string>>(
-         File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "datastores.json")))["Default"];
-
       public static void Sql( string sql , params object[] values )
       {
-         using NpgsqlConnection connection = new NpgsqlConnection(connectionString);
-         connection.Open();
-         using NpgsqlCommand command = new NpgsqlCommand(sql, connection);
-         for ( int i = 0 ; i < values.Length ; i++ )
+         GxContext context = new GxContext();
+         DataStoreUtil.LoadDataStores(context);
+         using ( NpgsqlCommand command = new NpgsqlCommand(sql, context.GetDataStore("Default").Connection) )
          {
-            command.Parameters.AddWithValue("p" + i, values[i] ?? DBNull.Value);
+            for ( int i = 0 ; i < values.Length ; i++ )
+            {
+               command.Parameters.AddWithValue("p" + i, values[i] ?? DBNull.Value);
+            }
+            command.ExecuteNonQuery();
          }
-         command.ExecuteNonQuery();
+         context.CloseConnections();
       }
 
       /// <summary>
