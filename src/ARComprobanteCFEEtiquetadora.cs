@@ -348,14 +348,14 @@ namespace GeneXus.Programs
                   AV59urlConsultaComprobante = "";
                }
                // The 133-unit logo band is printed only when a stored logo or its URL form is
-               // present.
+               // present; the URL form is drawn when there is no stored logo.
                if ( ! (StringUtil.Len( StringUtil.RTrim( AV56SucursalLogo))==0) || ! (StringUtil.Len( StringUtil.RTrim( AV79Sucursallogo_GXI))==0) )
                {
                   // H650 is always called with the band height before drawing, so a band that does
                   // not fit moves whole to the next page. Gx_line then advances by that same
                   // height.
                   H650( false, 133) ;
-                  getPrinter().GxDrawBitMap(AV56SucursalLogo, 38, Gx_line+0, 218, Gx_line+130) ;
+                  getPrinter().GxDrawBitMap(((StringUtil.Len( StringUtil.RTrim( AV56SucursalLogo))==0) ? AV79Sucursallogo_GXI : AV56SucursalLogo), 38, Gx_line+0, 218, Gx_line+130) ;
                   Gx_OldLine = Gx_line;
                   Gx_line = (int)(Gx_line+133);
                }
@@ -1140,24 +1140,25 @@ namespace GeneXus.Programs
       }
 
       /// <summary>
-      /// Loads the logo and its URL form for branch AV9FEEMICdgDGISucur into AV56SucursalLogo and
-      /// AV79Sucursallogo_GXI.
+      /// Loads the logo and its URL form for branch AV9FEEMICdgDGISucur of company AV24EmpresaId into
+      /// AV56SucursalLogo and AV79Sucursallogo_GXI.
       /// </summary>
       protected void S12377( )
       {
          /* 'OBTENERLOGOSUCURSAL' Routine */
          AV89GXLvl378 = 0;
          /* Using cursor P006510 */
-         pr_default.execute(8, new Object[] {AV9FEEMICdgDGISucur});
-         // Rows are matched by branch code only. Every row is read, so the logo of the last row
-         // wins; with no row, both logo fields are cleared.
+         pr_default.execute(8, new Object[] {AV24EmpresaId, AV9FEEMICdgDGISucur});
+         // Rows are matched by the caller's company and the branch code. Every row is read, so the
+         // logo of the last row wins; with no row, both logo fields are cleared.
          while ( (pr_default.getStatus(8) != 101) )
          {
             A320SucursalCodDgiSuc = P006510_A320SucursalCodDgiSuc[0];
             A40000SucursalLogo_GXI = P006510_A40000SucursalLogo_GXI[0];
             n40000SucursalLogo_GXI = P006510_n40000SucursalLogo_GXI[0];
-            // A1EmpresaId is reassigned from the logo row. The telephone cursor and the later
-            // detail, discount and reference cursors read A1EmpresaId as part of their key.
+            // A1EmpresaId is reassigned from the logo row, which holds the caller's company. The
+            // telephone cursor and the later detail, discount and reference cursors read
+            // A1EmpresaId as part of their key.
             A1EmpresaId = P006510_A1EmpresaId[0];
             A51SucursalId = P006510_A51SucursalId[0];
             A437SucursalLogo = P006510_A437SucursalLogo[0];

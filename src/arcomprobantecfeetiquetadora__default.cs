@@ -51,8 +51,8 @@ namespace GeneXus.Programs
          "SELECT EmpresaId, FEFechaAlta, FECabId, REFRazonRef, REFNroCFERef, REFSerie, REFNroLinRef FROM FECabRef WHERE EmpresaId = @p0 AND FEFechaAlta = @p1 AND FECabId = @p2 ORDER BY REFNroLinRef",
          // P00659: the company parameter with the given code.
          "SELECT EmpresaParametroCode, EmpresaId, EmpresaParametroValor FROM EmpresaParametro WHERE EmpresaId = @p0 AND EmpresaParametroCode = @p1",
-         // P006510: the branches with the DGI branch code, with their logo.
-         "SELECT SucursalCodDgiSuc, SucursalLogo_GXI, EmpresaId, SucursalId, SucursalLogo FROM Sucursal WHERE SucursalCodDgiSuc = @p0 ORDER BY EmpresaId, SucursalId"
+         // P006510: the company's branches with the DGI branch code, with their logo.
+         "SELECT SucursalCodDgiSuc, SucursalLogo_GXI, EmpresaId, SucursalId, SucursalLogo FROM Sucursal WHERE EmpresaId = @p0 AND SucursalCodDgiSuc = @p1 ORDER BY EmpresaId, SucursalId"
       };
    }
 

@@ -31,6 +31,19 @@ namespace Comprobante.Tests
       }
 
       [Fact]
+      public void LogoComesFromTheReceiptsCompanyOrItsUrlForm( )
+      {
+         Seed();
+         Sql("INSERT INTO Empresa (EmpresaId) VALUES (2)");
+         Sql("INSERT INTO Sucursal VALUES (2, 1, 1, '2400 0000', @p0, 'otra.bmp')", new byte[] { 9 });
+         List<string> printed = Printed(Print());
+         Assert.Equal(Logo, File.ReadAllBytes(printed.First(content => content.StartsWith("bitmap ")).Substring(7)));
+         AssertInOrder(printed, "099 123 456", "Yerba 1kg");
+         Sql("UPDATE Sucursal SET SucursalLogo = NULL WHERE EmpresaId = 1");
+         Assert.Equal("bitmap logo.bmp", Printed(Print()).First(content => content.StartsWith("bitmap ")));
+      }
+
+      [Fact]
       public void SpecialCae2PrintsTheShortTotalsBandWithoutVat( )
       {
          Seed(("FECAEEspecial", (short)2));
