@@ -128,7 +128,7 @@ namespace GeneXus.Programs
       {
          M_top = 0;
          M_bot = 6;
-         P_lines = (int)(66-M_bot);
+         P_lines = 66-M_bot;
          getPrinter().GxClearAttris() ;
          lineHeight = 15 ;
          PrtOffset = 0;
@@ -149,10 +149,10 @@ namespace GeneXus.Programs
             // The usable height is the page height minus six line heights, 6 × 15 = 90 units; for
             // example, a 1000-unit page leaves 910 for bands. This replaces the 66 − 6 = 60 set
             // before the printer was initialised.
-            P_lines = (int)(gxYPage-(lineHeight*6));
+            P_lines = gxYPage-(lineHeight*6);
             // Starting past the end of the page forces the first H650 call to open page 1 before
             // anything is drawn.
-            Gx_line = (int)(P_lines+1);
+            Gx_line = P_lines+1;
             getPrinter().setPageLines(P_lines);
             getPrinter().setLineHeight(lineHeight);
             getPrinter().setM_top(M_top);
@@ -357,7 +357,7 @@ namespace GeneXus.Programs
                   H650( false, 133) ;
                   getPrinter().GxDrawBitMap(((StringUtil.Len( StringUtil.RTrim( AV56SucursalLogo))==0) ? AV79Sucursallogo_GXI : AV56SucursalLogo), 38, Gx_line+0, 218, Gx_line+130) ;
                   Gx_OldLine = Gx_line;
-                  Gx_line = (int)(Gx_line+133);
+                  Gx_line = Gx_line+133;
                }
                // Payment methods other than 1 and 2 leave the payment text empty.
                if ( A12FEIDDocFmaPago == 1 )
@@ -649,19 +649,19 @@ namespace GeneXus.Programs
                   getPrinter().GxAttris("Microsoft Sans Serif", 12, true, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
                   getPrinter().GxDrawText("COMPROBANTE CON ERROR.", 0, Gx_line+0, 257, Gx_line+22, 0+256, 0, 0) ;
                   Gx_OldLine = Gx_line;
-                  Gx_line = (int)(Gx_line+28);
+                  Gx_line = Gx_line+28;
                   // The error message is wrapped at 40 characters per line, with one 23-unit band
                   // for each line. A 95-character message therefore needs at least three lines.
                   AV45nlin = (short)(LVCharUtil.LinesWrap( A154FEError, 40));
                   AV43I = 1;
                   while ( AV43I <= AV45nlin )
                   {
-                     AV21dError = LVCharUtil.GetLineWrap( A154FEError, (int)(AV43I), 40);
+                     AV21dError = LVCharUtil.GetLineWrap( A154FEError, AV43I, 40);
                      H650( false, 23) ;
                      getPrinter().GxAttris("Microsoft Sans Serif", 8, false, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
                      getPrinter().GxDrawText(StringUtil.RTrim( context.localUtil.Format( AV21dError, "")), 8, Gx_line+0, 263, Gx_line+15, 0, 0, 0) ;
                      Gx_OldLine = Gx_line;
-                     Gx_line = (int)(Gx_line+23);
+                     Gx_line = Gx_line+23;
                      AV43I = (short)(AV43I+1);
                   }
                }
@@ -674,7 +674,7 @@ namespace GeneXus.Programs
                   getPrinter().GxDrawText("DE FIRMA .", 83, Gx_line+17, 191, Gx_line+39, 0, 0, 0) ;
                   getPrinter().GxDrawText("FIRMADOR.", 83, Gx_line+67, 182, Gx_line+89, 0+256, 0, 0) ;
                   Gx_OldLine = Gx_line;
-                  Gx_line = (int)(Gx_line+99);
+                  Gx_line = Gx_line+99;
                }
                else
                {
@@ -715,7 +715,7 @@ namespace GeneXus.Programs
                      getPrinter().GxDrawText(StringUtil.RTrim( context.localUtil.Format( AV71FECAECausalCAEEspStr, "")), 13, Gx_line+20, 263, Gx_line+35, 1, 0, 0) ;
                      getPrinter().GxDrawText("Causal", 13, Gx_line+0, 263, Gx_line+15, 1, 0, 0) ;
                      Gx_OldLine = Gx_line;
-                     Gx_line = (int)(Gx_line+48);
+                     Gx_line = Gx_line+48;
                   }
                   // The third-party goods block is printed only when the property indicator is 1.
                   if ( A520FEIDDOCIndPropiedadType == 1 )
@@ -728,9 +728,9 @@ namespace GeneXus.Programs
                      getPrinter().GxDrawText(StringUtil.RTrim( context.localUtil.Format( A525FEIDDOCRznSocType, "")), 13, Gx_line+27, 263, Gx_line+42, 1, 0, 0) ;
                      getPrinter().GxDrawText(StringUtil.RTrim( context.localUtil.Format( A523FEIDDOCDocProp, "")), 13, Gx_line+53, 263, Gx_line+68, 1, 0, 0) ;
                      getPrinter().GxDrawText(StringUtil.RTrim( context.localUtil.Format( A524FEIDDOCDocPropExt, "")), 13, Gx_line+53, 263, Gx_line+68, 1, 0, 0) ;
-                     getPrinter().GxDrawText(context.localUtil.Format( (decimal)(A520FEIDDOCIndPropiedadType), "Z9"), 13, Gx_line+40, 263, Gx_line+55, 1, 0, 0) ;
+                     getPrinter().GxDrawText(context.localUtil.Format( A520FEIDDOCIndPropiedadType, "Z9"), 13, Gx_line+40, 263, Gx_line+55, 1, 0, 0) ;
                      Gx_OldLine = Gx_line;
-                     Gx_line = (int)(Gx_line+68);
+                     Gx_line = Gx_line+68;
                   }
                   // This is the fixed 273-unit header band: issuer block at the top, then the RUT
                   // Emisor box, the grid with type, series, number and payment, the recipient box,
@@ -751,7 +751,7 @@ namespace GeneXus.Programs
                   getPrinter().GxDrawText("Número", 150, Gx_line+133, 191, Gx_line+148, 0+256, 0, 0) ;
                   getPrinter().GxDrawText("F. pago", 208, Gx_line+133, 247, Gx_line+148, 0+256, 0, 0) ;
                   getPrinter().GxDrawText("Cmp.", 40, Gx_line+133, 90, Gx_line+148, 0, 0, 0) ;
-                  getPrinter().GxDrawText(context.localUtil.Format( (decimal)(A6FEIDDocNro), "ZZZZZZ9"), 142, Gx_line+150, 192, Gx_line+165, 1, 0, 0) ;
+                  getPrinter().GxDrawText(context.localUtil.Format( A6FEIDDocNro, "ZZZZZZ9"), 142, Gx_line+150, 192, Gx_line+165, 1, 0, 0) ;
                   getPrinter().GxDrawText(StringUtil.RTrim( context.localUtil.Format( A5FEIDDocSerie, "")), 100, Gx_line+150, 135, Gx_line+165, 1, 0, 0) ;
                   getPrinter().GxDrawText(StringUtil.RTrim( context.localUtil.Format( AV18CONSUMIDOR_FINAL, "")), 17, Gx_line+183, 259, Gx_line+198, 1, 0, 0) ;
                   getPrinter().GxDrawText(StringUtil.RTrim( context.localUtil.Format( AV49RAZON_SOCIAL, "")), 17, Gx_line+200, 255, Gx_line+215, 1, 0, 0) ;
@@ -772,7 +772,7 @@ namespace GeneXus.Programs
                   getPrinter().GxDrawText(StringUtil.RTrim( context.localUtil.Format( A23FEEMICiudad, "")), 8, Gx_line+33, 250, Gx_line+48, 1, 0, 0) ;
                   getPrinter().GxDrawText(StringUtil.RTrim( context.localUtil.Format( AV20DepartamentoPais, "")), 8, Gx_line+50, 250, Gx_line+65, 1, 0, 0) ;
                   Gx_OldLine = Gx_line;
-                  Gx_line = (int)(Gx_line+273);
+                  Gx_line = Gx_line+273;
                   // DateTime.MinValue stands for an empty date, so the value date is printed only
                   // when it is set and not null.
                   if ( ! ( DateTime.MinValue == A572FEIDDocFchValor ) && ! P00652_n572FEIDDocFchValor[0] )
@@ -782,7 +782,7 @@ namespace GeneXus.Programs
                      getPrinter().GxDrawText("Fecha Valor:", 13, Gx_line+0, 80, Gx_line+15, 0, 0, 0) ;
                      getPrinter().GxDrawText(context.localUtil.Format( A572FEIDDocFchValor, "99/99/99"), 93, Gx_line+0, 136, Gx_line+15, 2+256, 0, 0) ;
                      Gx_OldLine = Gx_line;
-                     Gx_line = (int)(Gx_line+15);
+                     Gx_line = Gx_line+15;
                   }
                   if ( A518FEIDDOCIndPagCta3ros == 1 )
                   {
@@ -790,7 +790,7 @@ namespace GeneXus.Programs
                      getPrinter().GxAttris("Tahoma", 8, true, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
                      getPrinter().GxDrawText("Pagos por cuenta de terceros", 33, Gx_line+0, 252, Gx_line+19, 1, 0, 0) ;
                      Gx_OldLine = Gx_line;
-                     Gx_line = (int)(Gx_line+19);
+                     Gx_line = Gx_line+19;
                   }
                   /* Using cursor P00656 */
                   pr_default.execute(4, new Object[] {A1EmpresaId, A2FEFechaAlta, A3FECabId});
@@ -819,7 +819,7 @@ namespace GeneXus.Programs
                      getPrinter().GxDrawText(context.localUtil.Format( AV61DetPrecioUnitario, "ZZZZZZZZZZZZZZ9.99"), 142, Gx_line+17, 242, Gx_line+32, 2, 0, 0) ;
                      getPrinter().GxDrawText(context.localUtil.Format( AV62DetCantidad, "ZZZZZZZZZZZZZ9.999"), 8, Gx_line+17, 91, Gx_line+32, 2, 0, 0) ;
                      Gx_OldLine = Gx_line;
-                     Gx_line = (int)(Gx_line+35);
+                     Gx_line = Gx_line+35;
                      pr_default.readNext(4);
                   }
                   pr_default.close(4);
@@ -828,7 +828,7 @@ namespace GeneXus.Programs
                   getPrinter().GxAttris("Tahoma", 8, true, false, true, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
                   getPrinter().GxDrawText("DESCUENTOS", 8, Gx_line+5, 258, Gx_line+20, 0, 0, 0) ;
                   Gx_OldLine = Gx_line;
-                  Gx_line = (int)(Gx_line+25);
+                  Gx_line = Gx_line+25;
                   /* Using cursor P00657 */
                   pr_default.execute(5, new Object[] {A1EmpresaId, A2FEFechaAlta, A3FECabId});
                   while ( (pr_default.getStatus(5) != 101) )
@@ -856,7 +856,7 @@ namespace GeneXus.Programs
                      getPrinter().GxDrawText(StringUtil.RTrim( context.localUtil.Format( A87DRGGlosaDR, "")), 8, Gx_line+0, 175, Gx_line+15, 0, 0, 0) ;
                      getPrinter().GxDrawText(StringUtil.RTrim( context.localUtil.Format( AV47PorValDesc, "")), 250, Gx_line+0, 273, Gx_line+15, 0+256, 0, 0) ;
                      Gx_OldLine = Gx_line;
-                     Gx_line = (int)(Gx_line+18);
+                     Gx_line = Gx_line+18;
                      pr_default.readNext(5);
                   }
                   pr_default.close(5);
@@ -866,7 +866,7 @@ namespace GeneXus.Programs
                   // separator between them. For example, RUC 211234560018, number 1234, series "A"
                   // and type 101 give "cbb\211234560018-1234-A101.bmp" under the server path. Str
                   // pads to 12, 7 and 3 characters, and Trim removes that padding.
-                  AV10AbsolutePath = StringUtil.Trim( AV10AbsolutePath) + "cbb\\" + StringUtil.Trim( StringUtil.Str( (decimal)(A14FEEMIRUCEmisor), 12, 0)) + "-" + StringUtil.Trim( StringUtil.Str( (decimal)(A6FEIDDocNro), 7, 0)) + "-" + StringUtil.Trim( A5FEIDDocSerie) + StringUtil.Trim( StringUtil.Str( (decimal)(A4FEIDDocTipoCFE), 3, 0)) + ".bmp";
+                  AV10AbsolutePath = StringUtil.Trim( AV10AbsolutePath) + "cbb\\" + StringUtil.Trim( StringUtil.Str( A14FEEMIRUCEmisor, 12, 0)) + "-" + StringUtil.Trim( StringUtil.Str( A6FEIDDocNro, 7, 0)) + "-" + StringUtil.Trim( A5FEIDDocSerie) + StringUtil.Trim( StringUtil.Str( A4FEIDDocTipoCFE, 3, 0)) + ".bmp";
                   // A failure to generate or save the QR image is kept in AV28ErrCode and
                   // AV29ErrDes, and printing continues. The receipt can therefore come out without
                   // that image file.
@@ -919,8 +919,8 @@ namespace GeneXus.Programs
                      AV16cbb = AV69FEQRIMAGE;
                      AV86Cbb_GXI = GXDbFile.PathToUrl( AV69FEQRIMAGE);
                   }
-                  AV17CONSTANCIA = "Constancia  nro. " + StringUtil.Str( (decimal)(A107FECAENA), 11, 0);
-                  AV55SERIE = "Serie " + StringUtil.Trim( A5FEIDDocSerie) + " Del " + StringUtil.Str( (decimal)(A105FECAEDnro), 7, 0) + " al " + StringUtil.Str( (decimal)(A106FECAEHnro), 7, 0);
+                  AV17CONSTANCIA = "Constancia  nro. " + StringUtil.Str( A107FECAENA, 11, 0);
+                  AV55SERIE = "Serie " + StringUtil.Trim( A5FEIDDocSerie) + " Del " + StringUtil.Str( A105FECAEDnro, 7, 0) + " al " + StringUtil.Str( A106FECAEHnro, 7, 0);
                   // Special CAE type 2 uses the shorter 469-unit totals band, which has no VAT
                   // breakdown. Every other value uses the 577-unit band with the 22%, 10%,
                   // suspended-VAT and export lines. Both bands carry the QR image, security code,
@@ -946,9 +946,9 @@ namespace GeneXus.Programs
                      getPrinter().GxDrawText("CAE", 33, Gx_line+373, 57, Gx_line+388, 0+256, 0, 0) ;
                      getPrinter().GxDrawText("Inicio", 120, Gx_line+373, 147, Gx_line+388, 0+256, 0, 0) ;
                      getPrinter().GxDrawText("Fin", 213, Gx_line+373, 229, Gx_line+388, 0+256, 0, 0) ;
-                     getPrinter().GxDrawText(context.localUtil.Format( (decimal)(A107FECAENA), "ZZZZZZZZZZ9"), 13, Gx_line+387, 78, Gx_line+402, 2+256, 0, 0) ;
-                     getPrinter().GxDrawText(context.localUtil.Format( (decimal)(A105FECAEDnro), "ZZZZZZ9"), 120, Gx_line+387, 187, Gx_line+402, 0, 0, 0) ;
-                     getPrinter().GxDrawText(context.localUtil.Format( (decimal)(A106FECAEHnro), "ZZZZZZ9"), 213, Gx_line+387, 271, Gx_line+402, 0, 0, 0) ;
+                     getPrinter().GxDrawText(context.localUtil.Format( A107FECAENA, "ZZZZZZZZZZ9"), 13, Gx_line+387, 78, Gx_line+402, 2+256, 0, 0) ;
+                     getPrinter().GxDrawText(context.localUtil.Format( A105FECAEDnro, "ZZZZZZ9"), 120, Gx_line+387, 187, Gx_line+402, 0, 0, 0) ;
+                     getPrinter().GxDrawText(context.localUtil.Format( A106FECAEHnro, "ZZZZZZ9"), 213, Gx_line+387, 271, Gx_line+402, 0, 0, 0) ;
                      getPrinter().GxDrawText(StringUtil.RTrim( context.localUtil.Format( A5FEIDDocSerie, "")), 93, Gx_line+387, 116, Gx_line+402, 0+256, 0, 0) ;
                      getPrinter().GxDrawText(StringUtil.RTrim( context.localUtil.Format( A5FEIDDocSerie, "")), 187, Gx_line+387, 210, Gx_line+402, 0+256, 0, 0) ;
                      getPrinter().GxDrawText(StringUtil.RTrim( context.localUtil.Format( AV59urlConsultaComprobante, "")), 13, Gx_line+280, 272, Gx_line+295, 1, 0, 0) ;
@@ -962,7 +962,7 @@ namespace GeneXus.Programs
                      getPrinter().GxAttris("Microsoft Sans Serif", 12, true, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
                      getPrinter().GxDrawText("DGI.", 100, Gx_line+347, 150, Gx_line+369, 0, 0, 0) ;
                      Gx_OldLine = Gx_line;
-                     Gx_line = (int)(Gx_line+469);
+                     Gx_line = Gx_line+469;
                   }
                   else
                   {
@@ -989,9 +989,9 @@ namespace GeneXus.Programs
                      getPrinter().GxDrawText(StringUtil.RTrim( context.localUtil.Format( AV59urlConsultaComprobante, "")), 13, Gx_line+387, 272, Gx_line+402, 1, 0, 0) ;
                      getPrinter().GxDrawText(StringUtil.RTrim( context.localUtil.Format( A5FEIDDocSerie, "")), 187, Gx_line+493, 210, Gx_line+508, 0+256, 0, 0) ;
                      getPrinter().GxDrawText(StringUtil.RTrim( context.localUtil.Format( A5FEIDDocSerie, "")), 93, Gx_line+493, 116, Gx_line+508, 0+256, 0, 0) ;
-                     getPrinter().GxDrawText(context.localUtil.Format( (decimal)(A106FECAEHnro), "ZZZZZZ9"), 213, Gx_line+493, 271, Gx_line+508, 0, 0, 0) ;
-                     getPrinter().GxDrawText(context.localUtil.Format( (decimal)(A105FECAEDnro), "ZZZZZZ9"), 120, Gx_line+493, 187, Gx_line+508, 0, 0, 0) ;
-                     getPrinter().GxDrawText(context.localUtil.Format( (decimal)(A107FECAENA), "ZZZZZZZZZZ9"), 13, Gx_line+493, 78, Gx_line+508, 2+256, 0, 0) ;
+                     getPrinter().GxDrawText(context.localUtil.Format( A106FECAEHnro, "ZZZZZZ9"), 213, Gx_line+493, 271, Gx_line+508, 0, 0, 0) ;
+                     getPrinter().GxDrawText(context.localUtil.Format( A105FECAEDnro, "ZZZZZZ9"), 120, Gx_line+493, 187, Gx_line+508, 0, 0, 0) ;
+                     getPrinter().GxDrawText(context.localUtil.Format( A107FECAENA, "ZZZZZZZZZZ9"), 13, Gx_line+493, 78, Gx_line+508, 2+256, 0, 0) ;
                      getPrinter().GxDrawText("Fin", 213, Gx_line+480, 229, Gx_line+495, 0+256, 0, 0) ;
                      getPrinter().GxDrawText("Inicio", 120, Gx_line+480, 147, Gx_line+495, 0+256, 0, 0) ;
                      getPrinter().GxDrawText("CAE", 33, Gx_line+480, 57, Gx_line+495, 0+256, 0, 0) ;
@@ -1016,7 +1016,7 @@ namespace GeneXus.Programs
                      getPrinter().GxAttris("Microsoft Sans Serif", 12, true, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
                      getPrinter().GxDrawText("DGI.", 100, Gx_line+453, 150, Gx_line+475, 0, 0, 0) ;
                      Gx_OldLine = Gx_line;
-                     Gx_line = (int)(Gx_line+577);
+                     Gx_line = Gx_line+577;
                   }
                   // The addenda section, heading included, prints only when the addenda is not
                   // blank after trimming. It wraps at 40 characters, with 22 units per line.
@@ -1026,17 +1026,17 @@ namespace GeneXus.Programs
                      getPrinter().GxAttris("Microsoft Sans Serif", 8, true, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
                      getPrinter().GxDrawText("ADENDA", 8, Gx_line+0, 62, Gx_line+15, 0+256, 0, 0) ;
                      Gx_OldLine = Gx_line;
-                     Gx_line = (int)(Gx_line+21);
+                     Gx_line = Gx_line+21;
                      AV45nlin = (short)(LVCharUtil.LinesWrap( A179FEAdenda, 40));
                      AV43I = 1;
                      while ( AV43I <= AV45nlin )
                      {
-                        AV30FEAdenda = LVCharUtil.GetLineWrap( A179FEAdenda, (int)(AV43I), 40);
+                        AV30FEAdenda = LVCharUtil.GetLineWrap( A179FEAdenda, AV43I, 40);
                         H650( false, 22) ;
                         getPrinter().GxAttris("Microsoft Sans Serif", 8, false, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
                         getPrinter().GxDrawText(StringUtil.RTrim( context.localUtil.Format( AV30FEAdenda, "")), 8, Gx_line+0, 266, Gx_line+15, 0, 0, 0) ;
                         Gx_OldLine = Gx_line;
-                        Gx_line = (int)(Gx_line+22);
+                        Gx_line = Gx_line+22;
                         AV43I = (short)(AV43I+1);
                      }
                   }
@@ -1062,18 +1062,18 @@ namespace GeneXus.Programs
                         getPrinter().GxAttris("Microsoft Sans Serif", 8, true, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
                         getPrinter().GxDrawText("REFERENCIAS", 17, Gx_line+0, 106, Gx_line+15, 0+256, 0, 0) ;
                         Gx_OldLine = Gx_line;
-                        Gx_line = (int)(Gx_line+20);
+                        Gx_line = Gx_line+20;
                         AV43I = (short)(AV43I+1);
                      }
                      // For example, series "A", number 1234 and reason "Anula" give "Serie:  A  -
                      // Nro:    1234   Razon Ref: Anula" followed by a line break. Str(…, 7, 0)
                      // left-pads the number to seven characters.
-                     AV51referencias = "Serie:  " + A98REFSerie + "  -  Nro: " + StringUtil.Str( (decimal)(A99REFNroCFERef), 7, 0) + "   Razon Ref: " + A100REFRazonRef + StringUtil.NewLine( );
+                     AV51referencias = "Serie:  " + A98REFSerie + "  -  Nro: " + StringUtil.Str( A99REFNroCFERef, 7, 0) + "   Razon Ref: " + A100REFRazonRef + StringUtil.NewLine( );
                      H650( false, 23) ;
                      getPrinter().GxAttris("Microsoft Sans Serif", 8, false, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
                      getPrinter().GxDrawText(StringUtil.RTrim( context.localUtil.Format( AV51referencias, "")), 8, Gx_line+0, 250, Gx_line+18, 0, 0, 0) ;
                      Gx_OldLine = Gx_line;
-                     Gx_line = (int)(Gx_line+23);
+                     Gx_line = Gx_line+23;
                      pr_default.readNext(6);
                   }
                   pr_default.close(6);
@@ -1086,8 +1086,8 @@ namespace GeneXus.Programs
             Gx_OldLine = Gx_line;
             // Moving Gx_line and ToSkip past the page makes H650(true, 0) end the last page and
             // return without starting another one.
-            Gx_line = (int)(P_lines+1);
-            ToSkip = (int)(P_lines+1);
+            Gx_line = P_lines+1;
+            ToSkip = P_lines+1;
             H650( true, 0) ;
          }
          catch ( ProcessInterruptedException )
@@ -1198,7 +1198,7 @@ namespace GeneXus.Programs
                // opens page 1.
                if ( Gx_page > 0 )
                {
-                  Gx_line = (int)(P_lines);
+                  Gx_line = P_lines;
                   getPrinter().GxEndPage() ;
                   // Only the closing call after the receipt passes bFoot = true. Returning here
                   // ends the last page without leaving an empty page after it.
@@ -1209,17 +1209,17 @@ namespace GeneXus.Programs
                }
                ToSkip = 0;
                Gx_line = 0;
-               Gx_page = (int)(Gx_page+1);
-               Gx_line = (int)(Gx_line+M_top*lineHeight);
+               Gx_page = Gx_page+1;
+               Gx_line = Gx_line+M_top*lineHeight;
                getPrinter().GxStartPage() ;
                if (true) break;
             }
             else
             {
                PrtOffset = 0 ;
-               Gx_line = (int)(Gx_line+1);
+               Gx_line = Gx_line+1;
             }
-            ToSkip = (int)(ToSkip-1);
+            ToSkip = ToSkip-1;
          }
          getPrinter().setPage(Gx_page) ;
       }

@@ -29,7 +29,7 @@ namespace GeneXus.Programs
 
       void executePrivate( )
       {
-         AV9Texto = StringUtil.StringReplace( StringUtil.Str( (decimal)(AV8Numero), 12, 0), " ", "0");
+         AV9Texto = StringUtil.StringReplace( StringUtil.Str( AV8Numero, 12, 0), " ", "0");
          cleanup();
       }
 
