@@ -146,10 +146,10 @@ namespace GeneXus.Programs
             }
             getPrinter().GxSetDocName("RComprobante");
             getPrinter().setModal(false) ;
-            // The usable height is the page height minus six line heights, 6 × 15 = 90 units; for
-            // example, a 1000-unit page leaves 910 for bands. This replaces the 66 − 6 = 60 set
-            // before the printer was initialised.
-            P_lines = gxYPage-(lineHeight*6);
+            // The usable height is the page height minus the bottom margin of M_bot line heights,
+            // 6 × 15 = 90 units; for example, a 1000-unit page leaves 910 for bands. This replaces
+            // the 66 − 6 = 60 set before the printer was initialised.
+            P_lines = gxYPage-(lineHeight*M_bot);
             // Starting past the end of the page forces the first H650 call to open page 1 before
             // anything is drawn.
             Gx_line = P_lines+1;
