@@ -860,7 +860,6 @@ namespace GeneXus.Programs
                      pr_default.readNext(5);
                   }
                   pr_default.close(5);
-                  AV19data = AV48qr_url;
                   new getserverpath(context ).execute( ref  AV85Pgmname, ref  AV10AbsolutePath) ;
                   // The file name is the RUC, the number, then the series and type code with no
                   // separator between them. For example, RUC 211234560018, number 1234, series "A"
@@ -882,9 +881,6 @@ namespace GeneXus.Programs
                      AV29ErrDes = e.ToString();
                   }
                   new prcdebugfile(context ).execute(  AV85Pgmname,  "Generando QR") ;
-                  GXt_char1 = "";
-                  new prcgetparm(context ).execute( "GENERATEJPGQR", out  GXt_char1) ;
-                  AV64GenerarJPG = (short)(NumberUtil.Val( GXt_char1, "."));
                   GXt_char1 = "";
                   new prcgetparm(context ).execute( "NOGRABARQRENBASE", out  GXt_char1) ;
                   AV63noGrabarQR = (short)(NumberUtil.Val( GXt_char1, "."));
@@ -919,8 +915,6 @@ namespace GeneXus.Programs
                      AV16cbb = AV69FEQRIMAGE;
                      AV86Cbb_GXI = GXDbFile.PathToUrl( AV69FEQRIMAGE);
                   }
-                  AV17CONSTANCIA = "Constancia  nro. " + StringUtil.Str( A107FECAENA, 11, 0);
-                  AV55SERIE = "Serie " + StringUtil.Trim( A5FEIDDocSerie) + " Del " + StringUtil.Str( A105FECAEDnro, 7, 0) + " al " + StringUtil.Str( A106FECAEHnro, 7, 0);
                   // Special CAE type 2 uses the shorter 469-unit totals band, which has no VAT
                   // breakdown. Every other value uses the 577-unit band with the 22%, 10%,
                   // suspended-VAT and export lines. Both bands carry the QR image, security code,
@@ -1078,7 +1072,6 @@ namespace GeneXus.Programs
                   }
                   pr_default.close(6);
                }
-               AV40FETotMntPagar = A55FETOTMntPagar;
                if (true) break;
                /* Exiting from a For First loop. */
             }
@@ -1397,7 +1390,6 @@ namespace GeneXus.Programs
          AV68RutEmisorChar = "";
          AV56SucursalLogo = "";
          AV79Sucursallogo_GXI = "";
-         AV56SucursalLogo = "";
          AV36FEIDDocFmaPago = "";
          AV35FEHash = "";
          AV70textCobranza = "";
@@ -1455,8 +1447,6 @@ namespace GeneXus.Programs
          P00657_A83DRGNroLinDR = new short[1] ;
          A87DRGGlosaDR = "";
          AV47PorValDesc = "";
-         AV19data = "";
-         AV48qr_url = "";
          AV85Pgmname = "";
          AV10AbsolutePath = "";
          GxCbb = new SdtGxCbb(context);
@@ -1466,9 +1456,6 @@ namespace GeneXus.Programs
          AV86Cbb_GXI = "";
          AV69FEQRIMAGE = "";
          GXt_char1 = "";
-         AV17CONSTANCIA = "";
-         AV55SERIE = "";
-         AV16cbb = "";
          AV30FEAdenda = "";
          AV51referencias = "";
          P00658_A1EmpresaId = new long[1] ;
@@ -1545,7 +1532,6 @@ namespace GeneXus.Programs
          AV85Pgmname = "ARComprobanteCFEEtiquetadora";
          /* GeneXus formulas. */
          Gx_line = 0;
-         AV85Pgmname = "ARComprobanteCFEEtiquetadora";
          context.Gx_err = 0;
       }
 
@@ -1607,7 +1593,6 @@ namespace GeneXus.Programs
       private decimal AV62DetCantidad ;
       private decimal AV61DetPrecioUnitario ;
       private decimal A88DRGValorDR ;
-      private decimal AV40FETotMntPagar ;
       private string AV46NomPdf ;
       private string AV52Resolucion ;
       private string scmdbuf ;
@@ -1740,14 +1725,10 @@ namespace GeneXus.Programs
       private string A64DETUniMed ;
       private string A61DETNomItem ;
       private string A87DRGGlosaDR ;
-      private string AV19data ;
-      private string AV48qr_url ;
       private string AV10AbsolutePath ;
       private string AV29ErrDes ;
       private string AV65AbsolutePathJpg ;
       private string AV86Cbb_GXI ;
-      private string AV17CONSTANCIA ;
-      private string AV55SERIE ;
       private string AV30FEAdenda ;
       private string AV51referencias ;
       private string A100REFRazonRef ;
