@@ -368,8 +368,6 @@ namespace GeneXus.Programs
                {
                   AV36FEIDDocFmaPago = "Crédito";
                }
-               // The hash is printed as the security code on both totals layouts.
-               AV35FEHash = A231FEHash;
                // The " Cobranza" suffix goes onto whichever type name is finally chosen.
                if ( A519FEIDDOCIndCobPropia == 1 )
                {
@@ -809,15 +807,13 @@ namespace GeneXus.Programs
                      A61DETNomItem = P00656_A61DETNomItem[0];
                      n61DETNomItem = P00656_n61DETNomItem[0];
                      A56DETNroLinDet = P00656_A56DETNroLinDet[0];
-                     AV62DetCantidad = A63DETCantidad;
-                     AV61DetPrecioUnitario = A65DETPrecioUnitario;
                      H650( false, 35) ;
                      getPrinter().GxAttris("Microsoft Sans Serif", 8, false, false, false, false, 0, 0, 0, 0, 0, 255, 255, 255) ;
                      getPrinter().GxDrawText(StringUtil.RTrim( context.localUtil.Format( A61DETNomItem, "")), 8, Gx_line+0, 200, Gx_line+15, 0, 0, 0) ;
                      getPrinter().GxDrawText(StringUtil.RTrim( context.localUtil.Format( A64DETUniMed, "")), 92, Gx_line+17, 134, Gx_line+32, 1, 0, 0) ;
                      getPrinter().GxDrawText(context.localUtil.Format( A78DETMontoItem, "ZZZZZZZZZZZZZZ9.99"), 196, Gx_line+0, 279, Gx_line+15, 1, 0, 0) ;
-                     getPrinter().GxDrawText(context.localUtil.Format( AV61DetPrecioUnitario, "ZZZZZZZZZZZZZZ9.99"), 142, Gx_line+17, 242, Gx_line+32, 2, 0, 0) ;
-                     getPrinter().GxDrawText(context.localUtil.Format( AV62DetCantidad, "ZZZZZZZZZZZZZ9.999"), 8, Gx_line+17, 91, Gx_line+32, 2, 0, 0) ;
+                     getPrinter().GxDrawText(context.localUtil.Format( A65DETPrecioUnitario, "ZZZZZZZZZZZZZZ9.99"), 142, Gx_line+17, 242, Gx_line+32, 2, 0, 0) ;
+                     getPrinter().GxDrawText(context.localUtil.Format( A63DETCantidad, "ZZZZZZZZZZZZZ9.999"), 8, Gx_line+17, 91, Gx_line+32, 2, 0, 0) ;
                      Gx_OldLine = Gx_line;
                      Gx_line = Gx_line+35;
                      pr_default.readNext(4);
@@ -934,7 +930,7 @@ namespace GeneXus.Programs
                      getPrinter().GxDrawText("IVA al día.", 107, Gx_line+307, 158, Gx_line+322, 0+256, 0, 0) ;
                      getPrinter().GxDrawBitMap(AV16cbb, 80, Gx_line+120, 188, Gx_line+220) ;
                      getPrinter().GxDrawText(StringUtil.RTrim( context.localUtil.Format( AV52Resolucion, "")), 127, Gx_line+253, 227, Gx_line+268, 0, 0, 0) ;
-                     getPrinter().GxDrawText(StringUtil.RTrim( context.localUtil.Format( AV35FEHash, "")), 167, Gx_line+240, 233, Gx_line+255, 0+256, 0, 0) ;
+                     getPrinter().GxDrawText(StringUtil.RTrim( context.localUtil.Format( A231FEHash, "")), 167, Gx_line+240, 233, Gx_line+255, 0+256, 0, 0) ;
                      getPrinter().GxDrawText("Cod. de Seguridad:", 60, Gx_line+240, 158, Gx_line+255, 0+256, 0, 0) ;
                      getPrinter().GxDrawText("Puede verificar su comprobante en :", 53, Gx_line+267, 232, Gx_line+282, 0+256, 0, 0) ;
                      getPrinter().GxDrawText("CAE", 33, Gx_line+373, 57, Gx_line+388, 0+256, 0, 0) ;
@@ -991,7 +987,7 @@ namespace GeneXus.Programs
                      getPrinter().GxDrawText("CAE", 33, Gx_line+480, 57, Gx_line+495, 0+256, 0, 0) ;
                      getPrinter().GxDrawText("Puede verificar su comprobante en :", 53, Gx_line+373, 232, Gx_line+388, 0+256, 0, 0) ;
                      getPrinter().GxDrawText("Cod. de Seguridad:", 60, Gx_line+347, 158, Gx_line+362, 0+256, 0, 0) ;
-                     getPrinter().GxDrawText(StringUtil.RTrim( context.localUtil.Format( AV35FEHash, "")), 167, Gx_line+347, 233, Gx_line+362, 0+256, 0, 0) ;
+                     getPrinter().GxDrawText(StringUtil.RTrim( context.localUtil.Format( A231FEHash, "")), 167, Gx_line+347, 233, Gx_line+362, 0+256, 0, 0) ;
                      getPrinter().GxDrawText(StringUtil.RTrim( context.localUtil.Format( AV52Resolucion, "")), 127, Gx_line+360, 227, Gx_line+375, 0, 0, 0) ;
                      getPrinter().GxDrawBitMap(AV16cbb, 80, Gx_line+227, 188, Gx_line+327) ;
                      getPrinter().GxDrawText("IVA al día.", 107, Gx_line+413, 158, Gx_line+428, 0+256, 0, 0) ;
@@ -1391,7 +1387,6 @@ namespace GeneXus.Programs
          AV56SucursalLogo = "";
          AV79Sucursallogo_GXI = "";
          AV36FEIDDocFmaPago = "";
-         AV35FEHash = "";
          AV70textCobranza = "";
          AV57TipoCFE = "";
          P00653_A429TipoCFE = new short[1] ;
@@ -1590,8 +1585,6 @@ namespace GeneXus.Programs
       private decimal A63DETCantidad ;
       private decimal A65DETPrecioUnitario ;
       private decimal A78DETMontoItem ;
-      private decimal AV62DetCantidad ;
-      private decimal AV61DetPrecioUnitario ;
       private decimal A88DRGValorDR ;
       private string AV46NomPdf ;
       private string AV52Resolucion ;
@@ -1705,7 +1698,6 @@ namespace GeneXus.Programs
       private string AV68RutEmisorChar ;
       private string AV79Sucursallogo_GXI ;
       private string AV36FEIDDocFmaPago ;
-      private string AV35FEHash ;
       private string AV70textCobranza ;
       private string AV57TipoCFE ;
       private string A432TipoCFEResolucion ;
